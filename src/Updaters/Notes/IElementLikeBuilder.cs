@@ -1,0 +1,10 @@
+namespace Common.Updaters.Notes
+{
+    public interface IElementLikeBuilder
+    {
+        /// <summary>
+        /// toLike selects adding or withdrawing the liker's like.
+        /// </summary>
+        void BuildLike(ILikeables element, string liker, bool toLike);
+    }
+}

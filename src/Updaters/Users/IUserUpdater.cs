@@ -1,0 +1,12 @@
+using Common.SharedObject.Conversations;
+
+namespace Common.Updaters.Users
+{
+    /// <summary>
+    /// Stores a whole UserConversations object.
+    /// </summary>
+    public interface IUserUpdater
+    {
+        void UpdateUser(UserConversations user);
+    }
+}
