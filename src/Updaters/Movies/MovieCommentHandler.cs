@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Common.Containers;
 using Unity;
+using Unity.Resolution;
 
 namespace Common.Updaters.Movies
 {

@@ -7,6 +7,7 @@ using Common.Updaters.Users;
 
 using Common.Providers.Users;
 using Unity;
+using Unity.Resolution;
 
 namespace Common.Updaters.Movies
 {
