@@ -4,25 +4,22 @@ using System.Runtime.Serialization;
 namespace Common.SharedObject.Filmographies
 {
     /// <summary>
-    /// With Flags but no explicit values, members run 0 to 5: Director is 0 and Actor|ScriptWriter
-    /// equals Producer.
+    /// A filmography's roles, as flags: each member has a bit of its own.
     /// </summary>
     [DataContract,Flags]
     public enum FilmographyType
     {
         [EnumMember]
-        Director,
+        Director = 1,
         [EnumMember]
-        Actor,
+        Actor = 2,
         [EnumMember]
-        ScriptWriter,
+        ScriptWriter = 4,
         [EnumMember]
-        Producer,
+        Producer = 8,
         [EnumMember]
-        Music,
-        /// <summary>
-        /// Participant has no EnumMember, so data contract serialization rejects it.
-        /// </summary>
-        Participant
+        Music = 16,
+        [EnumMember]
+        Participant = 32
     }
 }
