@@ -11,7 +11,7 @@ namespace Common.Tests
     public class FilmographyTypeTests
     {
         [Fact]
-        public void RolesCombineAsDistinctFlagsAndEachSerializes()
+        public void RolesCombineAsDistinctFlagsAndParticipantSerializes()
         {
             var actorAndWriter = FilmographyType.Actor | FilmographyType.ScriptWriter;
 
