@@ -44,10 +44,10 @@ namespace Common.Updaters.Movies
 
             // One comment object is added to both the movie and the member's copy, so both share
             // the same Id and later removal by Id reaches both.
-            var commentfactory = _commentFactory.CreateComment(identifier, comment);
+            var localComment = _commentFactory.CreateComment(identifier, comment);
 
-            _elementCommentBuilder.AddComment(movie, commentfactory);
-            _elementCommentBuilder.AddComment(movieLiked, commentfactory);
+            _elementCommentBuilder.AddComment(movie, localComment);
+            _elementCommentBuilder.AddComment(movieLiked, localComment);
 
             // Both documents are saved before the activity entry is written; an exception from
             // either save leaves no activity entry behind.
@@ -55,9 +55,9 @@ namespace Common.Updaters.Movies
             _movieUpdater.Update(movie);
 
             UnityContainerCommon.GetContainer().Resolve<Updaters.Activities.ICommentOnMovieUpdater>(GetUserParameter(user))
-                        .Add(commentfactory.Id, entityId, commentfactory.Commentator);
+                        .Add(localComment.Id, entityId, localComment.Commentator);
 
-            return commentfactory;
+            return localComment;
         }
 
         /// <summary>
@@ -104,14 +104,14 @@ namespace Common.Updaters.Movies
         {
             var movie = _moviesProvider.GetMovieById(entityId);
             if (movie == null) throw new Exception($"movie with {entityId} does longer exist");
-            var commentCommon = _commentFactory.CreateComment(commentator, comment);
+            var reply = _commentFactory.CreateComment(commentator, comment);
 
             // The reply is saved on the movie before the parent's existence is checked, so an
             // unknown parent only throws after nothing was written.
-            var commentChildi = movie.Comments.FirstOrDefault(a => a.Id == commentParentId);
-            if (commentChildi != null)
+            var movieCommentParent = movie.Comments.FirstOrDefault(a => a.Id == commentParentId);
+            if (movieCommentParent != null)
             {
-                _elementCommentBuilder.AddComment(commentChildi, commentCommon);
+                _elementCommentBuilder.AddComment(movieCommentParent, reply);
                 _movieUpdater.Update(movie);
             }
 
@@ -121,31 +121,31 @@ namespace Common.Updaters.Movies
 
             // The copy to update belongs to the author of the parent comment, not to the member
             // replying.
-            var commentParentOfParent = _userProvider.GetUserByIdentifier(commentParent.Commentator);
-            if (commentParentOfParent == null) throw new Exception($"user with {commentParent.Commentator} does longer exist");
+            var commentParentUser = _userProvider.GetUserByIdentifier(commentParent.Commentator);
+            if (commentParentUser == null) throw new Exception($"user with {commentParent.Commentator} does longer exist");
 
             var user = _userProvider.GetUserByIdentifier(commentator);
             if (user == null) throw new Exception($"user with {commentator} does longer exist");
 
-            var movieLiked = UnityContainerCommon.GetContainer().Resolve<Factories.IMovieLikedAdderProvider>(GetUserParameter(commentParentOfParent)).GetMovie(movie);
+            var movieLiked = UnityContainerCommon.GetContainer().Resolve<Factories.IMovieLikedAdderProvider>(GetUserParameter(commentParentUser)).GetMovie(movie);
             if (movieLiked == null) throw new Exception($"movieLiked with  {movie.Link} does longer exist");
 
 
-            var commentToComment = movieLiked.Comments.FirstOrDefault(a => a.Id == commentParentId);
+            var movieLikedCommentParent = movieLiked.Comments.FirstOrDefault(a => a.Id == commentParentId);
             // If the parent commentator's copy lacks the parent comment, the reply stays on the
             // movie only and no activity is recorded.
-            if (commentToComment == null) return commentCommon;
+            if (movieLikedCommentParent == null) return reply;
 
 
-            _elementCommentBuilder.AddComment(commentToComment, commentCommon);
-            _userUpdater.UpdateUser(commentParentOfParent);
+            _elementCommentBuilder.AddComment(movieLikedCommentParent, reply);
+            _userUpdater.UpdateUser(commentParentUser);
 
             // The activity goes into the replying member's feed.
             UnityContainerCommon.GetContainer().Resolve<Updaters.Activities.IReactionOnCommentMovieUpdater>(GetUserParameter(user))
-              .Add(commentCommon.Id, movie.Id, commentParent.Id, commentParentOfParent.Id, commentCommon.Commentator);
+              .Add(reply.Id, movie.Id, commentParent.Id, commentParentUser.Id, reply.Commentator);
 
 
-            return commentCommon;
+            return reply;
         }
 
         /// <summary>
@@ -173,12 +173,12 @@ namespace Common.Updaters.Movies
 
             var movieLiked = UnityContainerCommon.GetContainer().Resolve<Factories.IMovieLikedAdderProvider>(GetUserParameter(commentParentUser)).GetMovie(movie);
 
-            var commentChild = movieLiked.Comments.FirstOrDefault(a => a.Id == commentParentId);
+            var movieLikedCommentParent = movieLiked.Comments.FirstOrDefault(a => a.Id == commentParentId);
             // When the parent commentator's copy lacks the parent comment, no activity entry is
             // removed.
-            if (commentChild == null) return;
+            if (movieLikedCommentParent == null) return;
 
-            _elementCommentBuilder.RemoveComment(commentChild, commentId);
+            _elementCommentBuilder.RemoveComment(movieLikedCommentParent, commentId);
             _userUpdater.UpdateUser(commentParentUser);
 
 
@@ -187,7 +187,7 @@ namespace Common.Updaters.Movies
 
             // The activity is removed from the feed of the member who wrote the reply.
             UnityContainerCommon.GetContainer().Resolve<Updaters.Activities.IReactionOnCommentMovieUpdater>(GetUserParameter(commentUser))
-             .Remove(commentId, movie.Id, commentChild.Commentator, comment.Commentator);
+             .Remove(commentId, movie.Id, movieLikedCommentParent.Commentator, comment.Commentator);
 
         }
 
