@@ -55,10 +55,10 @@ namespace Common.Updaters.Movies
             }
             else
             {
-                var hitory = MovieLiked.StatusHistoricalItems.SingleOrDefault(a => a.Pattern == pattern);
-                if (hitory != null)
+                var historicalItem = MovieLiked.StatusHistoricalItems.SingleOrDefault(a => a.Pattern == pattern);
+                if (historicalItem != null)
                 {
-                    hitory.Date = DateTime.Now;
+                    historicalItem.Date = DateTime.Now;
                 }
             }
 

@@ -20,14 +20,14 @@ namespace Common.Updaters.Movies
         private readonly IUserUpdater _userUpdater;
         private readonly IMovieUpdater _movieUpdater;
         private readonly Factories.IMovieLikedFactory _movieLikedFactory;
-        private readonly Notes.IElementLikeBuilder _elementyLikeBuilder;
+        private readonly Notes.IElementLikeBuilder _elementLikeBuilder;
 
         public MovieLiker()
         {
             _userProvider = new UserProvider();
             _userUpdater = new UserUpdater();
             _movieLikedFactory = new Factories.MovieLikedFactory();
-            _elementyLikeBuilder = new Notes.ElementLikeBuilder();
+            _elementLikeBuilder = new Notes.ElementLikeBuilder();
             _movieUpdater = new MovieUpdater();
         }
 
@@ -43,10 +43,10 @@ namespace Common.Updaters.Movies
         }
 
         /// <summary>
-        /// tolike is true for Like and false for Dislike; the like builder decides how a repeated
+        /// toLike is true for Like and false for Dislike; the like builder decides how a repeated
         /// or switched vote is applied.
         /// </summary>
-        private void Action(string identifier, string entityId, bool tolike)
+        private void Action(string identifier, string entityId, bool toLike)
         {
             var movie = MongoContext.Instance.CinemaFactory.GetCinemaById(entityId);
             if (movie == null) throw new Exception($"movie with {entityId} does longer exist");
@@ -61,12 +61,12 @@ namespace Common.Updaters.Movies
                             .Resolve<Factories.IMovieLikedAdderProvider>(new ParameterOverride("user", user))
                             .GetMovie(movie);
 
-            _elementyLikeBuilder.BuildLike(movieLiked, identifier, tolike);
+            _elementLikeBuilder.BuildLike(movieLiked, identifier, toLike);
             // The member is saved before the movie; if the movie save fails, the member's copy
             // already shows the vote.
             _userUpdater.UpdateUser(user);
 
-            _elementyLikeBuilder.BuildLike(movie, identifier, tolike);
+            _elementLikeBuilder.BuildLike(movie, identifier, toLike);
             _movieUpdater.Update(movie);
 
         }
