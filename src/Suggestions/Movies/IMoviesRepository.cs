@@ -17,13 +17,13 @@ namespace Common.Suggestions.Movies
         /// <summary>
         /// The predicate receives a movie's whole category list, not one category.
         /// </summary>
-        IMoviesRepository GetMoviesWithThisCategories(Func<List<string>, bool> predicat);
+        IMoviesRepository GetMoviesWithThisCategories(Func<List<string>, bool> predicate);
 
-        IMoviesRepository GetMoviesWithThisTags(Func<List<string>, bool> predicat);
+        IMoviesRepository GetMoviesWithThisTags(Func<List<string>, bool> predicate);
 
         IMovieSuggestable GetMovie(string url);
 
-        IMoviesRepository GetMovies(Func<string, bool> predicat);
+        IMoviesRepository GetMovies(Func<string, bool> predicate);
 
         /// <summary>
         /// Maps each tag to a count computed over the movies.

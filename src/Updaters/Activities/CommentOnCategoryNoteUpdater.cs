@@ -19,7 +19,7 @@ namespace Common.Updaters.Activities
         /// Every call adds a new entry, so calling it twice for the same comment leaves two
         /// entries.
         /// </summary>
-        public void Add(Guid commentId, string movieId, Guid categoryNoteId, string commentatorId, string catategoryNoterId)
+        public void Add(Guid commentId, string movieId, Guid categoryNoteId, string commentatorId, string categoryNoterId)
         {
             User.Activities.Add(new CommentOnCategoryNoteData(ActivityFactory.Create())
             {
@@ -27,7 +27,7 @@ namespace Common.Updaters.Activities
                 MovieId = movieId,
                 CategoryNoteId = categoryNoteId,
                 CommentatorId = commentatorId,
-                CategoryNoterId = catategoryNoterId
+                CategoryNoterId = categoryNoterId
 
             });
             UserUpdater.UpdateUser(User);

@@ -8,10 +8,10 @@ namespace Common.Updaters.Activities
         /// The order of the last two user ids differs from the category variant, so check argument
         /// order.
         /// </summary>
-        void Add(Guid reactionid, string movieId, Guid commentParentId, Guid roleNoteId,
+        void Add(Guid reactionId, string movieId, Guid commentParentId, Guid roleNoteId,
             string reactionUserId, string roleNoterId,
             string commentatorParentId);
 
-        void Remove(Guid reactionid, string movieId, Guid commentParentId, Guid roleNoteId);
+        void Remove(Guid reactionId, string movieId, Guid commentParentId, Guid roleNoteId);
     }
 }

@@ -20,11 +20,11 @@ namespace Common.Updaters.Activities
         /// Note the argument order: roleNoterId comes before commentatorParentId, unlike the
         /// category variant; each call appends a new entry.
         /// </summary>
-        public void Add(Guid reactionid, string movieId, Guid commentParentId, Guid roleNoteId, string reactionUserId, string roleNoterId, string commentatorParentId)
+        public void Add(Guid reactionId, string movieId, Guid commentParentId, Guid roleNoteId, string reactionUserId, string roleNoterId, string commentatorParentId)
         {
             User.Activities.Add(new ReactionOnCommentRoleNoteData(ActivityFactory.Create())
             {
-                ReactionId = reactionid,
+                ReactionId = reactionId,
                 MovieId = movieId,
                 CommentParentId = commentParentId,
                 RoleNoteId = roleNoteId,
@@ -38,10 +38,10 @@ namespace Common.Updaters.Activities
         /// <summary>
         /// Matches on reaction, movie, parent comment and role note; the user Ids are not compared.
         /// </summary>
-        public void Remove(Guid reactionid, string movieId, Guid commentParentId, Guid roleNoteId)
+        public void Remove(Guid reactionId, string movieId, Guid commentParentId, Guid roleNoteId)
         {
             User.Activities.RemoveAll(a => a is ReactionOnCommentRoleNoteData &&
-                                           ((ReactionOnCommentRoleNoteData)a).ReactionId == reactionid &&
+                                           ((ReactionOnCommentRoleNoteData)a).ReactionId == reactionId &&
                                            ((ReactionOnCommentRoleNoteData)a).MovieId == movieId &&
                                            ((ReactionOnCommentRoleNoteData)a).CommentParentId == commentParentId &&
                                            ((ReactionOnCommentRoleNoteData)a).RoleNoteId == roleNoteId);
